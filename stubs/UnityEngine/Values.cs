@@ -1,0 +1,65 @@
+// Stand-in for the Unity engine (stubs/UnityEngine): the value types the scripts and tweens use.
+using System;
+
+namespace UnityEngine {
+
+	public struct Vector2 {
+		public float x;
+		public float y;
+
+		public Vector2 (float x, float y) {
+			this.x = x;
+			this.y = y;
+		}
+
+		public static implicit operator Vector3 (Vector2 v) {
+			return new Vector3 (v.x, v.y, 0);
+		}
+	}
+
+	public struct Vector3 {
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3 (float x, float y, float z) {
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public float magnitude {
+			get { return MathF.Sqrt (x * x + y * y + z * z); }
+		}
+
+		public static Vector3 operator + (Vector3 a, Vector3 b) {
+			return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator - (Vector3 a, Vector3 b) {
+			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator * (Vector3 a, float d) {
+			return new Vector3 (a.x * d, a.y * d, a.z * d);
+		}
+	}
+
+	public struct Color {
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color (float r, float g, float b, float a) {
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+	}
+}
+
+// Only so SceneTwo's using compiles.
+namespace UnityEngine.UI {
+}

@@ -375,9 +375,6 @@ public class SceneFive : MonoBehaviour
 	
 	}
 	
-	/// <summary>
-	/// Despite its name, this coroutine loads the main menu, the same as MainMenu_Load.
-	/// </summary>
 	IEnumerator Scene_1_Load()
 	{
 		
@@ -385,7 +382,7 @@ public class SceneFive : MonoBehaviour
 		
 		yield return new WaitForSeconds(1.5f);
 		
-		Application.LoadLevel("MainMenu");
+		Application.LoadLevel("Scene1");
 	}
 		
 	

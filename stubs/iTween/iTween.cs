@@ -87,7 +87,7 @@ public class iTween : MonoBehaviour {
 			Apply (At (Eased (t)));
 			return;
 		}
-		Apply (points == null ? to : points[points.Length - 1]);
+		Apply (to);
 		Destroy (this);
 		if (args.ContainsKey ("onComplete")) {
 			GameObject target = args["OnCompleteTarget"] as GameObject ?? gameObject;

@@ -97,8 +97,8 @@ public static class Player {
 		GameObject menu = Script<MainMenu> ("Main_Menu");
 		Button ("Play_Btn", menu, "OnButtonClick", 1);
 		Button ("More_Btn", menu, "OnButtonClick", 2);
-		// Kept across loads once its script has started, so it is made only the first time.
-		GameObject.Find ("Bg_Sound").GetComponent<BgSoundScript> ();
+		// Made with each load, as the scene does; BgSoundScript keeps only the first.
+		new GameObject ("Bg_Sound").AddComponent<BgSoundScript> ();
 	}
 
 	static void SceneOneLevel () {

@@ -5,6 +5,11 @@ public class BgSoundScript : MonoBehaviour
 	
 	void Start () 
 	{
+		// The menu's scene makes a new Bg_Sound each time it loads; only the first one stays.
+		if (FindObjectsOfType<BgSoundScript>().Length > 1) {
+			Destroy(this.gameObject);
+			return;
+		}
 		DontDestroyOnLoad(this.gameObject);
 	}
 	

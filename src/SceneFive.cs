@@ -279,7 +279,7 @@ public class SceneFive : MonoBehaviour
 	{
 		
 		//Taking Back
-		if (Input.GetKey(KeyCode.Escape)) 
+		if (Input.GetKeyDown(KeyCode.Escape)) 
 		{
 			// Goes back one scene in build order. This depends on the scene before this one in the
 			// build settings being the previous step.

@@ -3,6 +3,9 @@ using System.Collections;
 
 public class SceneFour : MonoBehaviour {
 	
+	// Set once the Make2Pasta or Next button has been sent in, so Update sends it only once.
+	bool b_is_Btn_Shown = false;
+	
 	// Use this for initialization
 	void  Start (){
 		// Smoke and Shockwave draw at order 10 so they sit above the two particle layers at order
@@ -121,15 +124,16 @@ public class SceneFour : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		if(Input.GetKey(KeyCode.Escape)){
+		if(Input.GetKeyDown(KeyCode.Escape)){
 		  // Escape returns to the previous scene by build index, so this scene's place in the
 		  // build order matters.
 		  Application.LoadLevel(Application.loadedLevel - 1);
 		}
 		
-		// Runs every frame once any topping is applied; which button slides in depends on whether
-		// Flaver_1 has been set by an earlier Next_Btn_Fun.
-		if(GameManager.Instance.b_is_Icon_1 || GameManager.Instance.b_is_Icon_2 || GameManager.Instance.b_is_Icon_3 || GameManager.Instance.b_is_Icon_4){
+		// Runs once, on the first frame any topping is applied; which button slides in depends on
+		// whether Flaver_1 has been set by an earlier Next_Btn_Fun.
+		if(!b_is_Btn_Shown && (GameManager.Instance.b_is_Icon_1 || GameManager.Instance.b_is_Icon_2 || GameManager.Instance.b_is_Icon_3 || GameManager.Instance.b_is_Icon_4)){
+			b_is_Btn_Shown = true;
 			// Flaver_1 at zero or unset (GetInt returns 0 for a missing key) means the first pasta
 			// is being topped, so the button that leads on to a second pasta is shown.
 			if(PlayerPrefs.GetInt("Flaver_1") <= 0){
@@ -315,6 +319,8 @@ public class SceneFour : MonoBehaviour {
 		GameObject.Find ("Shockwave").particleSystem.Play();
 		GameObject.Find ("Click3").audio.Play();
 		GameObject.Find ("Scene_Comp").audio.Play();
+		// Disabled so a second tap can't start a second load.
+		GameObject.Find ("Make2Pasta_Btn").GetComponent<tk2dButton>().enabled = false;
 		// The coroutine is started by its name string, so renaming Sceen_1_Call breaks this call
 		// without a compile error.
 		StartCoroutine("Sceen_1_Call");
@@ -341,6 +347,7 @@ public class SceneFour : MonoBehaviour {
 		GameObject.Find ("Shockwave").particleSystem.Play();
 		GameObject.Find ("Click3").audio.Play();
 		GameObject.Find ("Scene_Comp").audio.Play();
+		GameObject.Find ("Next_Btn").GetComponent<tk2dButton>().enabled = false;
 		// Also started by name string; renaming Sceen_5_Call breaks it silently.
 		StartCoroutine("Sceen_5_Call");
 	}

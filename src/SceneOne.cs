@@ -131,8 +131,8 @@ public class SceneOne : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if(Input.GetKey(KeyCode.Escape)){
-			// Fires every frame the key is held, not once per press. In build index 0 this asks
+		if(Input.GetKeyDown(KeyCode.Escape)){
+			// Fires once per press, not every frame the key is held. In build index 0 this asks
 			// for level -1.
 			Application.LoadLevel(Application.loadedLevel-1);//load  prevous
 		}

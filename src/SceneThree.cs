@@ -14,6 +14,8 @@ public class SceneThree : MonoBehaviour {
 		// The fade in Update runs only while this flag is true, so it is cleared in case it is
 		// still set from an earlier visit.
 		GameManager.Instance.b_is_Cooking = false;
+		// Likewise the stove starts off, even if it was left on when the player went back.
+		GameManager.Instance.b_Burner_Btn_On = false;
 
 		// Higher sorting order draws on top: Particle_1 at 20 over the ingredient particles at 15,
 		// over smoke and shockwave at 10.
@@ -225,9 +227,9 @@ public class SceneThree : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Held Escape reloads every frame. The previous build index is assumed to be the flavour
+		// Once per press of Escape. The previous build index is assumed to be the flavour
 		// scene.
-		if(Input.GetKey(KeyCode.Escape)){
+		if(Input.GetKeyDown(KeyCode.Escape)){
 			Application.LoadLevel(Application.loadedLevel-1);//load  prevous
 		}
 
@@ -275,7 +277,7 @@ public class SceneThree : MonoBehaviour {
 
 
 		
-		// b_Burner_Btn_On lives on GameManager, so it keeps its value across scene loads.
+		// b_Burner_Btn_On lives on GameManager; Start clears it on each visit.
 		if(GameManager.Instance.b_Burner_Btn_On == false)
 		{
 		iTween.MoveTo(GameObject.Find("Hand_Indi"),	iTween.Hash("y",7f,"time",1f,"easetype",iTween.EaseType.easeOutElastic));
@@ -358,6 +360,8 @@ public class SceneThree : MonoBehaviour {
 	void Black_Paper_Btn()
 	{
 		GameObject.Find("Clik").audio.Play();
+		// Disabled so a second tap can't restart the salt chain.
+		GameObject.Find("Black_Paper").GetComponent<tk2dButton>().enabled =false;
 
 		// Rotation and path run at the same time. Salt starts after the 0.5 s tilt and stops when
 		// the 2 s path ends, so it pours for about 1.5 s.
@@ -395,6 +399,7 @@ public class SceneThree : MonoBehaviour {
 	void Red_Chilli_Btn()
 	{
 		GameObject.Find("Clik").audio.Play();
+		GameObject.Find("Red_Chilli").GetComponent<tk2dButton>().enabled =false;
 		
 		// Same timing as the salt step: chilli falls for about 1.5 s of the 2 s path.
 		iTween.RotateTo(GameObject.Find("Red_Chilli"),	iTween.Hash("rotation",new Vector3(0,0,180),"time",0.5f,"easetype",iTween.EaseType.linear,"onComplete","Chilli_Particle_Start","OnCompleteTarget",gameObject));
@@ -434,6 +439,8 @@ public class SceneThree : MonoBehaviour {
 	void Flvr_Btn()
 	{
 		GameObject.Find("Clik").audio.Play();
+		// Disabled so a second tap can't drop the pasta and cook it again.
+		GameObject.Find("Flvr").GetComponent<tk2dButton>().enabled =false;
 
 		iTween.RotateTo(GameObject.Find("Flvr"),	iTween.Hash("rotation",new Vector3(0,0,90),"time",0.5f,"easetype",iTween.EaseType.linear));
 		// The 0.5 s delay lets the packet tilt first. The pasta then slides to the pot centre.
@@ -477,9 +484,9 @@ public class SceneThree : MonoBehaviour {
 
 		GameObject.Find ("Click3").audio.Play();
 		GameObject.Find ("Scene_Comp").audio.Play();
+		// Disabled so a second tap can't show the ad and load Scene4 again.
+		GameObject.Find("Next_Btn").GetComponent<tk2dButton>().enabled =false;
 
-
-		// Named coroutine. Repeated taps each start their own load.
 		StartCoroutine ("Sceen_4_Call");
 	}
 	

@@ -79,9 +79,9 @@ public class SceneTwo : MonoBehaviour {
 
 	void Update ()
 	{
-		// GetKey is true on every frame the key is held. This goes back by build index, so it
-		// depends on scene order.
-		if(Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true once per press, not on every frame the key is held. This goes back
+		// by build index, so it depends on scene order.
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}

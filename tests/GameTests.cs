@@ -114,6 +114,14 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void BackToTheMenuKeepsOneBgSoundAndItsMinute () {
+		Play ("tap Play_Btn", "wait 3", "esc", "wait 40");
+		Assert.Single (UnityEngine.Object.FindObjectsOfType<BgSoundScript> ());
+		Assert.True (GameObject.Find ("Bg_Sound").audio.isPlaying);
+		Assert.Equal (2, Count ("[ads] interstitial requested"));
+	}
+
+	[Fact]
 	public void FlavourIsStoredShowsAdAndLoadsScene2 () {
 		Play ("tap Play_Btn", "wait 3");
 		Assert.Equal ("text1", SpriteName ("Text"));
@@ -156,6 +164,9 @@ public class GameTests {
 		Assert.Equal ("stove-on", SpriteName ("Stove_Btn"));
 		Play ("wait 2", "tap Bottle", "wait 3", "tap Bottle", "wait 0.5");
 		Assert.Equal (0f, GameObject.Find ("Bottle").transform.localEulerAngles.z);
+		// Left lit on the way back, the stove starts off again on the next visit.
+		Play ("esc", "tap Flvr_1", "wait 2", "tap Stove_Btn");
+		Assert.Equal ("stove-on", SpriteName ("Stove_Btn"));
 	}
 
 	[Fact]
@@ -169,6 +180,8 @@ public class GameTests {
 		Play ("tap Icon_1", "wait 4");
 		Assert.Equal ("meat", SpriteName ("Item_1_3"));
 		Assert.Equal (new Vector3 (0, -4.191184f, 0), Position ("Make2Pasta_Btn"));
+		// Once arrived, only the pulse goes on: the slide is not asked for again.
+		Assert.Single (GameObject.Find ("Make2Pasta_Btn").GetComponents<iTween> ());
 		Assert.Equal (new Vector3 (0, 0, 0), Position ("Next_Btn"));
 		Play ("tap Make2Pasta_Btn", "wait 2");
 		Assert.Equal (1, PlayerPrefs.GetInt ("Flaver_1"));

@@ -134,6 +134,11 @@ namespace UnityEngine {
 		public static bool GetKey (KeyCode key) {
 			return Engine.heldKey == key;
 		}
+
+		// A key is held for one frame only, so it goes down on that frame.
+		public static bool GetKeyDown (KeyCode key) {
+			return GetKey (key);
+		}
 	}
 
 	public static class Time {

@@ -14,7 +14,15 @@ namespace UnityEngine {
 			}
 		}
 
+		// A GameObject goes from the level with its components.
 		public static void Destroy (Object target) {
+			GameObject obj = target as GameObject;
+			if (obj != null) {
+				Engine.level.Remove (obj);
+				Engine.kept.Remove (obj);
+				obj.components.Clear ();
+				return;
+			}
 			((Component)target).gameObject.components.Remove ((Component)target);
 		}
 
